@@ -51,36 +51,57 @@ namespace OgamePlayer
         #endregion
 
         #region Lectura
+        /// <summary>
+        /// Indica si la clave tiene valor
+        /// </summary>
         public bool ContainsKey(string clave)
         {
             return Diccionario.ContainsKey(clave);
         }
 
+        /// <summary>
+        /// Lee un punto (posicion de una ventana)
+        /// </summary>
         public Point GetPoint(string clave)
         {
             return (Point)Leer(clave, typeof(Point), Point.Empty);
         }
 
+        /// <summary>
+        /// Lee un tamaño
+        /// </summary>
         public Size GetSize(string clave)
         {
             return (Size)Leer(clave, typeof(Size), Size.Empty);
         }
 
+        /// <summary>
+        /// Lee un valor del tipo enumerado del defecto
+        /// </summary>
         public object GetEnum(string clave, Enum defecto)
         {
             return Leer(clave, defecto.GetType(), defecto);
         }
 
+        /// <summary>
+        /// Lee un entero
+        /// </summary>
         public int GetInt(string clave, int defecto)
         {
             return (int)Leer(clave, typeof(int), defecto);
         }
 
+        /// <summary>
+        /// Lee un valor verdadero o falso
+        /// </summary>
         public bool GetBool(string clave, bool defecto)
         {
             return (bool)Leer(clave, typeof(bool), defecto);
         }
 
+        /// <summary>
+        /// Lee un texto
+        /// </summary>
         public string GetString(string clave, string defecto)
         {
             return (string)Leer(clave, typeof(string), defecto);
