@@ -37,8 +37,8 @@ namespace OgamePlayer
                     // Drops the trailing dot, so for entrada "Principal." the keys become
                     // "Principal_Estado", "Principal_Posicion" and "Principal_Tamaño".
                     configuracion.SetProperty(entrada.Remove(entrada.Length - 1) + "_Estado", ((Form)control).WindowState);
-                    configuracion.SetProperty(entrada.Remove(entrada.Length - 1) + "_Posicion", ((Form)control).Location);
-                    configuracion.SetProperty(entrada.Remove(entrada.Length - 1) + "_Tamaño", ((Form)control).Size);
+                    configuracion.SetProperty(entrada.Remove(entrada.Length - 1) + "_Posicion", control.Location);
+                    configuracion.SetProperty(entrada.Remove(entrada.Length - 1) + "_Tamaño", control.Size);
                 }
             }
             catch { }
